@@ -64,7 +64,7 @@ namespace TB_L_backup {
 			ok_button2.Text						= TB_L_backup.Properties.Resources.String35;
 			cancel_button2.Text					= TB_L_backup.Properties.Resources.String9;
 
-			TB_dir = Application.StartupPath;
+			TB_dir = Application.StartupPath.Replace('/', '\\');
 			cDataPath = TB_dir + "\\cData";
 
 			for (int arr_num = 0; arr_num < Arr_cDataPath.GetLength(1); arr_num++) {
