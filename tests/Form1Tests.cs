@@ -39,8 +39,9 @@ namespace TB_L_backup.Tests {
 		string Place(Form1 form, int edition) {
 			string[,] arr = (string[,])typeof(Form1).GetField("Arr_cDataPath", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 			string dir = Path.Combine(root, arr[1, edition].Trim('\\'));
-			Set(form, "TB_dir", dir.Replace('/', '\\'));
-			Set(form, "cDataPath", dir.Replace('/', '\\') + "\\cData");
+			string tbDir = dir.Replace('/', '\\');
+			Set(form, "TB_dir", tbDir);
+			Set(form, "cDataPath", tbDir + "\\cData");
 			Set(form, "Edition", arr[1, edition]);
 			C(form, "label17").Text = C(form, "label27").Text = arr[0, edition];
 			return Directory.CreateDirectory(Path.Combine(dir, "cData")).FullName;
