@@ -196,13 +196,12 @@ namespace TB_L_backup.Tests {
 			Form1 form = Open();
 			C(form, "textBox1").Text = "a";
 			C(form, "textBox2").Text = "b";
-			((Button)C(form, "sansyou_reset_button1")).PerformClick();
+			Click(form, "sansyou_reset_button1");
 			Assert.Equal(new[] { "", "b" }, new[] { C(form, "textBox1").Text, C(form, "textBox2").Text });
 			C(form, "textBox1").Text = "a";
-			((TabControl)C(form, "tabControl1")).SelectedIndex = 1;
-			((Button)C(form, "sansyou_reset_button2")).PerformClick();
+			Click(form, "sansyou_reset_button2");
 			Assert.Equal(new[] { "a", "" }, new[] { C(form, "textBox1").Text, C(form, "textBox2").Text });
-			((Button)C(form, "cancel_button2")).PerformClick();
+			Click(form, "cancel_button2");
 			Assert.True(form.IsDisposed);
 		}
 	}
