@@ -81,11 +81,10 @@ namespace TB_L_backup.Tests {
 		string Backup(Form1 form) {
 			string dest = Directory.CreateDirectory(Path.Combine(root, "dest")).FullName;
 			C(form, "textBox1").Text = dest;
-			List<string> texts = Click(form, "ok_button1");
+			string text = Assert.Single(Click(form, "ok_button1"));
 			string tbd = Directory.GetFiles(dest).OrderBy(f => f).Last();
-			Assert.Equal(1, texts.Count);
-			Assert.Contains(Resources.String17, texts[0]);
-			Assert.Contains(Path.GetFileName(tbd), texts[0]);
+			Assert.Contains(Resources.String17, text);
+			Assert.Contains(Path.GetFileName(tbd), text);
 			return tbd;
 		}
 
