@@ -171,7 +171,7 @@ namespace TB_L_backup {
 				cont_init("r", true);
 				return;
 			}
-			if (Path.GetExtension(textBox2.Text) != ".TBD") {
+			if (Path.GetExtension(textBox2.Text).ToUpper() != ".TBD") {
 				MessageBox.Show(TB_L_backup.Properties.Resources.String19);
 				cont_init("r", true);
 				textBox2.Clear();

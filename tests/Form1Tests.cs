@@ -148,7 +148,9 @@ namespace TB_L_backup.Tests {
 			using (Form1 form = Open()) {
 				string cData = Place(form, 0);
 				Write(cData, "A.JPG", "B.PMD", "C.WAV");
-				C(form, "textBox2").Text = Backup(form);
+				string tbd = Path.Combine(root, "chosen.tbd");
+				File.Move(Backup(form), tbd);
+				C(form, "textBox2").Text = tbd;
 				File.WriteAllText(Path.Combine(cData, "A.JPG"), "old");
 				File.WriteAllText(Path.Combine(cData, "CG_1.JPG"), "cg");
 				Assert.Equal(new[] { Resources.String23 }, Click(form, "ok_button2"));
