@@ -178,6 +178,12 @@ namespace TB_L_backup {
 				return;
 			}
 			string filelist = uncomp_encfile(textBox2.Text, TB_dir);
+			if (filelist == null) {
+				MessageBox.Show(TB_L_backup.Properties.Resources.String19);
+				cont_init("r", true);
+				textBox2.Clear();
+				return;
+			}
 			string[] comp_file = filelist.Split('|');
 			File.Delete(TB_dir + "\\cData\\tbd_encode.ini");
 			Boolean cont_flg = true;
@@ -357,6 +363,9 @@ namespace TB_L_backup {
 		private string uncomp_encfile(string TBDfile, string pass) {
 			using (ZipFile zip = ZipFile.Read(TBDfile)) {
 					ZipEntry entry				= zip["cData\\tbd_encode.ini"];	
+					if (entry == null) {
+						return null;
+					}
 					entry.Extract(pass, ExtractExistingFileAction.OverwriteSilently);
 			}
 			using (StreamReader file = new StreamReader(pass + "\\cData\\tbd_encode.ini", Encoding.UTF8)) {

@@ -163,7 +163,7 @@ namespace TB_L_backup.Tests {
 		}
 
 		[Fact]
-		public void Restore_RefusesANonTbdAndAsksBeforeAnotherEditionsArchive() {
+		public void Restore_RefusesANonTbdOrOneWithoutItsEncodingAndAsksBeforeAnotherEditionsArchive() {
 			using (Form1 form = Open()) {
 				Write(Place(form, 1), "A.JPG");
 				C(form, "textBox2").Text = Backup(form);
@@ -171,6 +171,11 @@ namespace TB_L_backup.Tests {
 				Write(cData, "A.JPG");
 				Assert.Equal(new[] { Resources.String37 }, Click(form, "ok_button2", DialogResult.Cancel));
 				Assert.Equal(new[] { Path.Combine(cData, "A.JPG") }, Directory.GetFiles(cData));
+				using (ZipFile zip = new ZipFile()) {
+					zip.AddEntry("cData/A.JPG", "new");
+					zip.Save(C(form, "textBox2").Text = Path.Combine(root, "bare.TBD"));
+				}
+				Assert.Equal(new[] { Resources.String19 }, Click(form, "ok_button2"));
 				C(form, "textBox2").Text = Path.Combine(root, "backup.zip");
 				Assert.Equal(new[] { Resources.String19 }, Click(form, "ok_button2"));
 				Assert.Equal("", C(form, "textBox2").Text);
