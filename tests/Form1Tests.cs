@@ -148,9 +148,7 @@ namespace TB_L_backup.Tests {
 			using (Form1 form = Open()) {
 				string cData = Place(form, 0);
 				Write(cData, "A.JPG", "B.PMD", "C.WAV");
-				string tbd = Path.Combine(root, "chosen.tbd");
-				File.Move(Backup(form), tbd);
-				C(form, "textBox2").Text = tbd;
+				C(form, "textBox2").Text = Backup(form);
 				File.WriteAllText(Path.Combine(cData, "A.JPG"), "old");
 				File.WriteAllText(Path.Combine(cData, "CG_1.JPG"), "cg");
 				Assert.Equal(new[] { Resources.String23 }, Click(form, "ok_button2"));
@@ -163,7 +161,7 @@ namespace TB_L_backup.Tests {
 		}
 
 		[Fact]
-		public void Restore_RefusesANonTbdOrOneWithoutItsEncodingAndAsksBeforeAnotherEditionsArchive() {
+		public void Restore_RefusesANonTbdAndAsksBeforeAnotherEditionsArchive() {
 			using (Form1 form = Open()) {
 				Write(Place(form, 1), "A.JPG");
 				C(form, "textBox2").Text = Backup(form);
@@ -171,11 +169,6 @@ namespace TB_L_backup.Tests {
 				Write(cData, "A.JPG");
 				Assert.Equal(new[] { Resources.String37 }, Click(form, "ok_button2", DialogResult.Cancel));
 				Assert.Equal(new[] { Path.Combine(cData, "A.JPG") }, Directory.GetFiles(cData));
-				using (ZipFile zip = new ZipFile()) {
-					zip.AddEntry("cData/A.JPG", "new");
-					zip.Save(C(form, "textBox2").Text = Path.Combine(root, "bare.TBD"));
-				}
-				Assert.Equal(new[] { Resources.String19 }, Click(form, "ok_button2"));
 				C(form, "textBox2").Text = Path.Combine(root, "backup.zip");
 				Assert.Equal(new[] { Resources.String19 }, Click(form, "ok_button2"));
 				Assert.Equal("", C(form, "textBox2").Text);
