@@ -259,17 +259,16 @@ namespace TB_L_backup {
 					
 		}}}
 		public void SaveProgress(Object sender, SaveProgressEventArgs e) {
-			ZipProgressEventArgs ep = (ZipProgressEventArgs)e;
-			if (ep.EventType == ZipProgressEventType.Saving_Started) {
+			if (e.EventType == ZipProgressEventType.Saving_Started) {
 				label14.Text		= TB_L_backup.Properties.Resources.String25;
 				label14.Update();
-			}else if (ep.EventType == ZipProgressEventType.Saving_EntryBytesRead) {
-				percent = (int)(ep.BytesTransferred * 100 / ep.TotalBytesToTransfer);
+			}else if (e.EventType == ZipProgressEventType.Saving_EntryBytesRead) {
+				percent = (int)(e.BytesTransferred * 100 / e.TotalBytesToTransfer);
 				progressBar1.Value 	= percent;
 				progressBar1.Refresh();
-				label14.Text		= TB_L_backup.Properties.Resources.String26 + percent + "%" + ep.CurrentEntry.FileName;
+				label14.Text		= TB_L_backup.Properties.Resources.String26 + percent + "%" + e.CurrentEntry.FileName;
 				label14.Update();
-			}else if (ep.EventType == ZipProgressEventType.Saving_Completed) {
+			}else if (e.EventType == ZipProgressEventType.Saving_Completed) {
 				label14.Text		= TB_L_backup.Properties.Resources.String27;
 				label14.Update();
 				progressBar1.Value 	= 100;
@@ -278,17 +277,16 @@ namespace TB_L_backup {
 			}
 		}
 		void zip_ExtractProgress(Object sender, ExtractProgressEventArgs e) {
-			ZipProgressEventArgs ep			= (ZipProgressEventArgs)e;
-			if (ep.EventType == ZipProgressEventType.Extracting_BeforeExtractEntry) {
+			if (e.EventType == ZipProgressEventType.Extracting_BeforeExtractEntry) {
 				label24.Text		= TB_L_backup.Properties.Resources.String28;
 				label24.Update();
-			}else if (ep.EventType == ZipProgressEventType.Extracting_EntryBytesWritten) {
-				percent = (int)(ep.BytesTransferred * 100 / ep.TotalBytesToTransfer);
+			}else if (e.EventType == ZipProgressEventType.Extracting_EntryBytesWritten) {
+				percent = (int)(e.BytesTransferred * 100 / e.TotalBytesToTransfer);
 				progressBar2.Value 	= percent;
 				progressBar2.Refresh();
-				label24.Text		= TB_L_backup.Properties.Resources.String29 + percent + "%" + ep.CurrentEntry.FileName;
+				label24.Text		= TB_L_backup.Properties.Resources.String29 + percent + "%" + e.CurrentEntry.FileName;
 				label24.Update();
-			}else if (ep.EventType == ZipProgressEventType.Extracting_AfterExtractEntry) {
+			}else if (e.EventType == ZipProgressEventType.Extracting_AfterExtractEntry) {
 				label24.Text		= TB_L_backup.Properties.Resources.String30;
 				label24.Update();
 				progressBar2.Value 	= 100;
