@@ -299,11 +299,7 @@ namespace TB_L_backup {
 			return regex.IsMatch(str);
 		}
 		private Boolean DirUnExist(string dir) {
-			Boolean fence_flg = false;
-			if (!Directory.Exists(dir)) {
-				fence_flg = true;
-			}
-			return fence_flg;
+			return !Directory.Exists(dir);
 		}
 		private string[] ArrEdit(string Path) {
 			string[]		a = Directory.GetFiles(Path, "*.JPG", SearchOption.TopDirectoryOnly);
