@@ -13,7 +13,7 @@ namespace TB_L_backup {
 		String cDataPath;
 		String TB_dir;
 		Boolean end_flg=false;
-		Boolean emv_flg=false;
+		Boolean english_flg=false;
 		string Edition = "";
         //  ※　　　新規エディションをリリースする場合は、以下の配列にエディション名を追加する　　　※ 
 		string TBPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal).ToString() + "\\ThinkBoard";
@@ -34,7 +34,7 @@ namespace TB_L_backup {
 		void Form1_Load(object sender, System.EventArgs e) {                          
 			if (!Thread.CurrentThread.CurrentUICulture.Name.StartsWith("ja") && !Thread.CurrentThread.CurrentCulture.Name.StartsWith("ja")) {
 				Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US", false);
-				emv_flg = true;
+				english_flg = true;
 			}
 			MaximizeBox = !MaximizeBox;
 			Text				= TB_L_backup.Properties.Resources.String1;
@@ -146,7 +146,7 @@ namespace TB_L_backup {
 			DirectoryInfo di = new DirectoryInfo(cDataPath);
 			di.Attributes |= FileAttributes.Hidden;  
 			string str		= "";
-			if (emv_flg) {
+			if (english_flg) {
 				str = TB_L_backup.Properties.Resources.String17 + System.Environment.NewLine + arc_path;
 			} else { 
 				str = arc_path + System.Environment.NewLine + TB_L_backup.Properties.Resources.String17;
@@ -161,8 +161,8 @@ namespace TB_L_backup {
 		
 		void ok_button2_Click(object sender, System.EventArgs e) {
 			cont_init("r", false);
-			Boolean white_flg		= false;
-			int caution_flg			= 0;
+			Boolean page_over_flg		= false;
+			int page_count			= 0;
 			end_flg			= false;
 			
 
@@ -200,13 +200,13 @@ namespace TB_L_backup {
 					cont_init("r", true);
 				}
 			}
-			caution_flg = zipcount(textBox2.Text, filename[0], enc_option(comp_file[0]));
-			if (caution_flg > 100) {
+			page_count = zipcount(textBox2.Text, filename[0], enc_option(comp_file[0]));
+			if (page_count > 100) {
 				if (cont_flg) { 
 					DialogResult result 	= MessageBox.Show(TB_L_backup.Properties.Resources.String20, TB_L_backup.Properties.Resources.String21, 
                                MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
 					if (result == DialogResult.OK) {
-						white_flg						= true;
+						page_over_flg						= true;
 					} else if	(result == DialogResult.Cancel) {
 						cont_flg = false;
 						cont_init("r", true);
@@ -251,7 +251,7 @@ namespace TB_L_backup {
 					File.Delete(TB_dir + "\\cData\\tbd_encode.ini");
 					DirectoryInfo di = new DirectoryInfo(cDataPath);
 					di.Attributes |= FileAttributes.Hidden;  
-					if (white_flg) {
+					if (page_over_flg) {
 						MessageBox.Show( TB_L_backup.Properties.Resources.String22, TB_L_backup.Properties.Resources.String21);
 					}
 					MessageBox.Show( TB_L_backup.Properties.Resources.String23, TB_L_backup.Properties.Resources.String24, 
