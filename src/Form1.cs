@@ -336,33 +336,33 @@ namespace TB_L_backup {
 			if(op1.ShowDialog() == DialogResult.OK) {
 					t.Text						= op1.FileName;
 			}}
-		private void comp(string zippath, string c_pass) {
+		private void comp(string zippath, string c_path) {
 			using (ZipFile zip = new ZipFile()) {
 				zip.AlternateEncodingUsage 		= ZipOption.AsNecessary;
 				zip.AlternateEncoding 			= Encoding.Default;
 				zip.CompressionLevel 			= Ionic.Zlib.CompressionLevel.Level9;
 				zip.ZipErrorAction 				= ZipErrorAction.Skip;
 				zip.SaveProgress 				+= new EventHandler<SaveProgressEventArgs>(this.SaveProgress);
-				zip.AddFiles(ArrEdit(c_pass), "cData");
-				zip.AddFile(c_pass + "\\tbd_encode.ini", "cData");
+				zip.AddFiles(ArrEdit(c_path), "cData");
+				zip.AddFile(c_path + "\\tbd_encode.ini", "cData");
 				zip.Save(zippath);
 			}
 		}
-		private void uncomp(string TBDfile, string pass, ReadOptions option) {
+		private void uncomp(string TBDfile, string path, ReadOptions option) {
 			using (ZipFile zip = ZipFile.Read(TBDfile, option)) {
 				zip.ExtractProgress 			+= new EventHandler<ExtractProgressEventArgs>(this.zip_ExtractProgress);
 				zip.ExtractExistingFile 		= ExtractExistingFileAction.DoNotOverwrite;
-				zip.ExtractAll(pass);			
+				zip.ExtractAll(path);			
 		}}
-		private string uncomp_encfile(string TBDfile, string pass) {
+		private string uncomp_encfile(string TBDfile, string path) {
 			using (ZipFile zip = ZipFile.Read(TBDfile)) {
 					ZipEntry entry				= zip["cData\\tbd_encode.ini"];	
 					if (entry == null) {
 						return null;
 					}
-					entry.Extract(pass, ExtractExistingFileAction.OverwriteSilently);
+					entry.Extract(path, ExtractExistingFileAction.OverwriteSilently);
 			}
-			using (StreamReader file = new StreamReader(pass + "\\cData\\tbd_encode.ini", Encoding.UTF8)) {
+			using (StreamReader file = new StreamReader(path + "\\cData\\tbd_encode.ini", Encoding.UTF8)) {
 				string		strdata 				= file.ReadToEnd();
 				file.Close();
 				return strdata;
